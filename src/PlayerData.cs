@@ -1,0 +1,5 @@
+public class PlayerData
+{
+	public static int activeSkin;
+	public static int starMultiplier = 1;
+}

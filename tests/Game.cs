@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class Jobs : Scene
+public class Game : Scene
 {
 	GameObject Spawned() => GameObject.FindGameObjectsWithTag("particle")[^1];
 
